@@ -57,14 +57,14 @@ namespace SalesDataService.Classes
             // Unlike OrderData, a missing currency does not throw here; it falls through to Cny.
             Currency = currency?.ToString() == "GBP" ? CurrencyType.Gbp : CurrencyType.Cny;
 
-            // Every type other than Translation, CourseDetails included, builds a CourseProduct.
+            // Every type other than Translation, CourseDetails included, builds a PurchasedProduct.
             switch (type)
             {
                 case OrderItemType.Translation:
                     Product = new TranslationProduct(sourceData);
                     break;
                 default:
-                    Product = new CourseProduct(sourceData);
+                    Product = new PurchasedProduct(sourceData);
                     break;
             }
         }
