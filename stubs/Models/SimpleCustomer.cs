@@ -28,7 +28,7 @@ namespace Galretix.Common.Models
         {
             string key;
             object value;
-            if (keys == null || !keys.TryGetValue(field, out key)) key = field;
+            if (!keys.TryGetValue(field, out key)) key = field;
             source.TryGetValue(key, out value);
             return value?.ToString();
         }
