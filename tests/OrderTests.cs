@@ -47,6 +47,12 @@ namespace SalesDataService.Tests
         }
 
         [Fact]
+        public void MissingCurrencyFallsThroughToCny()
+        {
+            Assert.Equal(CurrencyType.Cny, new ExtendedOrderData(new Dictionary<string, object>()).Currency);
+        }
+
+        [Fact]
         public void ExtendedOrderReadsEachFeeAndRefundedFee()
         {
             var order = new ExtendedOrderData(new Dictionary<string, object>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Galretix.Common.Enumerables;
 using SalesDataService.Classes;
@@ -25,6 +26,25 @@ namespace SalesDataService.Tests
             Assert.Equal(12, refund.ServiceFeesRefunded);
             Assert.Equal(24.5, refund.TotalRefunded);
             Assert.Equal(PaymentMethodType.WorldPay, refund.RefundMethod);
+        }
+
+        [Fact]
+        public void TimestampWithZoneGivesSameEpochWhateverTheLocalZone()
+        {
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Asia/Shanghai");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                var refund = new RefundData(new Dictionary<string, object> {{"created_at", "2026-03-01T10:00:00Z"}});
+
+                Assert.Equal(1772359200000, refund.Time);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using SalesDataService.Enumerables;
 using SalesDataService.Utilities;
 using Galretix.Common.Enumerables;
@@ -58,7 +59,7 @@ namespace SalesDataService.Classes
             }
 
             
-            var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, DateTime.TryParse);
+            var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, (string s, out DateTime d) => DateTime.TryParse(s, null, DateTimeStyles.AdjustToUniversal, out d));
             // Stored as milliseconds since the Unix epoch; a timestamp parsed with an unspecified
             // kind is treated as UTC by this subtraction.
             Time = (long) createdAt.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
@@ -71,9 +72,8 @@ namespace SalesDataService.Classes
             // A boxed int is unboxed directly; any other value is parsed as text.
             Translations = translations is int ? (ushort)(int)translations : (ushort)TryParseUtlity.TryParseAs<ushort>(translations, ushort.TryParse);
             Courses = courses is int ? (ushort) (int) courses : (ushort) TryParseUtlity.TryParseAs<ushort>(courses, ushort.TryParse);
-            // A missing currency throws here, because ToString is called without a null check; any
-            // value other than "GBP" becomes Cny.
-            Currency = currency.ToString() == "GBP" ? CurrencyType.Gbp : CurrencyType.Cny;
+            // A missing currency, or any value other than "GBP", becomes Cny.
+            Currency = currency?.ToString() == "GBP" ? CurrencyType.Gbp : CurrencyType.Cny;
             Total = TryParseUtlity.TryParseAs<double>(total, double.TryParse);
             Discounts = TryParseUtlity.TryParseAs<double>(discounts, double.TryParse);
             // Paid is the total less discounts, rounded to 2 places, for example 120.00 - 15.50 =

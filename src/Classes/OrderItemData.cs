@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using SalesDataService.Enumerables;
 using SalesDataService.Interfaces;
 using SalesDataService.Utilities;
@@ -40,7 +41,7 @@ namespace SalesDataService.Classes
             sourceData.TryGetValue("customerPhone", out customerPhone);
 
             Id = id?.ToString();
-            var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, DateTime.TryParse);
+            var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, (string s, out DateTime d) => DateTime.TryParse(s, null, DateTimeStyles.AdjustToUniversal, out d));
             // Epoch milliseconds, the same rule as in OrderData.
             Time = (long)createdAt.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
             OrderNo = orderNumber?.ToString();
@@ -54,7 +55,7 @@ namespace SalesDataService.Classes
             ApplicationFee = TryParseUtlity.TryParseAs<double>(applicationFee, double.TryParse);
             ServiceFee = TryParseUtlity.TryParseAs<double>(serviceFee, double.TryParse);
             DepositFee = TryParseUtlity.TryParseAs<double>(depositFee, double.TryParse);
-            // Unlike OrderData, a missing currency does not throw here; it falls through to Cny.
+            // As in OrderData, a missing currency falls through to Cny.
             Currency = currency?.ToString() == "GBP" ? CurrencyType.Gbp : CurrencyType.Cny;
 
             // Every type other than Translation, CourseDetails included, builds a PurchasedProduct.

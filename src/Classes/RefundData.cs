@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using SalesDataService.Enumerables;
 using SalesDataService.Utilities;
 using Galretix.Common.Enumerables;
@@ -35,7 +36,7 @@ namespace SalesDataService.Classes
             sourceData.TryGetValue("paymentMethod", out paymentMethod);
 
             Id = id?.ToString();
-            var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, DateTime.TryParse);
+            var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, (string s, out DateTime d) => DateTime.TryParse(s, null, DateTimeStyles.AdjustToUniversal, out d));
             // Epoch milliseconds, the same rule as the order classes.
             Time = (long) createdAt.Subtract(new DateTime(1970,1,1,0,0,0,DateTimeKind.Utc)).TotalMilliseconds;
             Reference = reference?.ToString();
