@@ -15,22 +15,23 @@ namespace SalesDataService.Classes
         /// </summary>
         public ExtendedOrderData(IDictionary<string, object> sourceData) : base(sourceData)
         {
-            object addOn, criOnline, cri, deOnline, de, derOnline, derr;
-            sourceData.TryGetValue("applicationFees", out addOn);
-            sourceData.TryGetValue("serviceFees", out criOnline);
-            sourceData.TryGetValue("depositFees", out deOnline);
-            sourceData.TryGetValue("translationFees", out de);
-            sourceData.TryGetValue("applicationFeesRefunded", out derOnline);
-            sourceData.TryGetValue("depositFeesRefunded", out derr);
-            sourceData.TryGetValue("serviceFeesRefunded", out cri);
-            ApplicationFees = TryParseUtlity.TryParseAs<double>(addOn, double.TryParse);
-            ServiceFees = TryParseUtlity.TryParseAs<double>(criOnline, double.TryParse);
-            DepositFees = TryParseUtlity.TryParseAs<double>(deOnline, double.TryParse);
-            TranslationFees = TryParseUtlity.TryParseAs<double>(de, double.TryParse);
+            object applicationFees, serviceFees, serviceFeesRefunded, depositFees, translationFees,
+                applicationFeesRefunded, depositFeesRefunded;
+            sourceData.TryGetValue("applicationFees", out applicationFees);
+            sourceData.TryGetValue("serviceFees", out serviceFees);
+            sourceData.TryGetValue("depositFees", out depositFees);
+            sourceData.TryGetValue("translationFees", out translationFees);
+            sourceData.TryGetValue("applicationFeesRefunded", out applicationFeesRefunded);
+            sourceData.TryGetValue("depositFeesRefunded", out depositFeesRefunded);
+            sourceData.TryGetValue("serviceFeesRefunded", out serviceFeesRefunded);
+            ApplicationFees = TryParseUtlity.TryParseAs<double>(applicationFees, double.TryParse);
+            ServiceFees = TryParseUtlity.TryParseAs<double>(serviceFees, double.TryParse);
+            DepositFees = TryParseUtlity.TryParseAs<double>(depositFees, double.TryParse);
+            TranslationFees = TryParseUtlity.TryParseAs<double>(translationFees, double.TryParse);
 
-            ApplicationFeesRefunded = TryParseUtlity.TryParseAs<double>(derOnline, double.TryParse);
-            DepositFeesRefunded = TryParseUtlity.TryParseAs<double>(derr, double.TryParse);
-             ServiceFeesRefunded = TryParseUtlity.TryParseAs<double>(cri, double.TryParse);
+            ApplicationFeesRefunded = TryParseUtlity.TryParseAs<double>(applicationFeesRefunded, double.TryParse);
+            DepositFeesRefunded = TryParseUtlity.TryParseAs<double>(depositFeesRefunded, double.TryParse);
+            ServiceFeesRefunded = TryParseUtlity.TryParseAs<double>(serviceFeesRefunded, double.TryParse);
         }
 
         /// <summary>
