@@ -70,8 +70,8 @@ namespace SalesDataService.Classes
             CustomerPhone = phone?.ToString();
             CustomerEmail = email?.ToString();
             // A boxed int is unboxed directly; any other value is parsed as text.
-            Translations = translations is int ? (ushort)(int)translations : (ushort)TryParseUtlity.TryParseAs<ushort>(translations, ushort.TryParse);
-            Courses = courses is int ? (ushort) (int) courses : (ushort) TryParseUtlity.TryParseAs<ushort>(courses, ushort.TryParse);
+            Translations = translations is int ? (ushort)(int)translations : TryParseUtlity.TryParseAs<ushort>(translations, ushort.TryParse);
+            Courses = courses is int ? (ushort) (int) courses : TryParseUtlity.TryParseAs<ushort>(courses, ushort.TryParse);
             // A missing currency, or any value other than "GBP", becomes Cny.
             Currency = currency?.ToString() == "GBP" ? CurrencyType.Gbp : CurrencyType.Cny;
             Total = TryParseUtlity.TryParseAs<double>(total, double.TryParse);
