@@ -62,7 +62,7 @@ namespace SalesDataService.Classes
             var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, (string s, out DateTime d) => DateTime.TryParse(s, null, DateTimeStyles.AdjustToUniversal, out d));
             // Stored as milliseconds since the Unix epoch; a timestamp parsed with an unspecified
             // kind is treated as UTC by this subtraction.
-            Time = (long) createdAt.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+            Time = (long) createdAt.Subtract(DateTime.UnixEpoch).TotalMilliseconds;
             Id = id?.ToString();
             OrderNo = displayNumber?.ToString();
             CustomerId = userId?.ToString();

@@ -43,7 +43,7 @@ namespace SalesDataService.Classes
             Id = id?.ToString();
             var createdAt = TryParseUtlity.TryParseAs<DateTime>(time, (string s, out DateTime d) => DateTime.TryParse(s, null, DateTimeStyles.AdjustToUniversal, out d));
             // Epoch milliseconds, the same rule as in OrderData.
-            Time = (long)createdAt.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+            Time = (long)createdAt.Subtract(DateTime.UnixEpoch).TotalMilliseconds;
             OrderNo = orderNumber?.ToString();
             CustomerName = customerName?.ToString();
             CustomerEmail = customerEmail?.ToString();
